@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using Android.OS;
+using Android.Views;
+
+namespace IXTALOR.Droid.Fragments
+{
+    public class SponsorFragment : BaseWebViewFragment
+    {
+        public static SponsorFragment NewInstance()
+        {
+            SponsorFragment fragment = new SponsorFragment { Arguments = new Bundle() };
+            return fragment;
+        }
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            return base.OnCreateView(inflater, container, savedInstanceState);
+        }
+
+        private void LoadData()
+        {
+            var htmlContent = System.IO.File.ReadAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "sponsor.html"));
+            _webView.LoadDataWithBaseURL(_baseUrl, htmlContent, "text/html", "UTF-8", null);
+        }
+        public override void OnResume()
+        {
+            base.OnResume();
+            Activity.Title = "Sponsor";
+
+            SetCurrentScreen("Sponsor");
+            LoadData();
+        }
+    }
+}
