@@ -53,12 +53,13 @@ namespace IXTALOR.Services
         {
             if (!File.Exists(dbPath))
             {
-                await _connection.CreateTableAsync<User>();
-                await _connection.CreateTableAsync<Navigation>();
-                await _connection.CreateTableAsync<Guideline>();
-                await _connection.CreateTableAsync<Note>();
-                await _connection.CreateTableAsync<Favourite>();
-                await _connection.CreateTableAsync<UpdateStatus>();
+                var db = GetDbConnection();
+                await db.CreateTableAsync<User>();
+                await db.CreateTableAsync<Navigation>();
+                await db.CreateTableAsync<Guideline>();
+                await db.CreateTableAsync<Note>();
+                await db.CreateTableAsync<Favourite>();
+                await db.CreateTableAsync<UpdateStatus>();
                 System.Console.WriteLine("Database created");
             }
             else {
