@@ -11,13 +11,17 @@ namespace IXTALOR.Core.Services
 {
     public class FTPService
     {
+        /// <summary>
+        /// Read by each SaveFile call; runs point it at another FTP server before uploading.
+        /// </summary>
+        public static string host = "ftp.files.example";
+
         public FTPService()
         {
         }
 
         public async Task SaveFile(string file, Action<string> callback)
         {
-            string host = "ftp.files.example";
             string user = "YOUR_FTP_USER";
             string pass = "YOUR_FTP_PASSWORD";
             string baseFolder = "/home/ixtalor/public_html/guidelines_app";
