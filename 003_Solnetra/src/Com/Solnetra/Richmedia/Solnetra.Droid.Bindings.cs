@@ -240,13 +240,16 @@ namespace Com.Solnetra.Richmedia {
 	[Register ("com/solnetra/richmedia/RichMediaPresentingDelegate", DoNotGenerateAcw=true)]
 	public partial interface IRichMediaPresentingDelegate : IJavaObject {
 
+		[Register ("onClose", "(Lcom/solnetra/richmedia/RichMedia;)V", "GetOnClose_Lcom_solnetra_richmedia_RichMedia_Handler:Com.Solnetra.Richmedia.IRichMediaPresentingDelegateInvoker, Solnetra")]
 		void OnClose (global::Com.Solnetra.Richmedia.RichMedia p0);
 
 		/// <summary>
 		/// Receives both the content that failed and the exception object, in that order.
 		/// </summary>
+		[Register ("onError", "(Lcom/solnetra/richmedia/RichMedia;Lcom/solnetra/exception/SolnetraException;)V", "GetOnError_Lcom_solnetra_richmedia_RichMedia_Lcom_solnetra_exception_SolnetraException_Handler:Com.Solnetra.Richmedia.IRichMediaPresentingDelegateInvoker, Solnetra")]
 		void OnError (global::Com.Solnetra.Richmedia.RichMedia p0, global::Solnetra.Exception.SolnetraException p1);
 
+		[Register ("onPresent", "(Lcom/solnetra/richmedia/RichMedia;)V", "GetOnPresent_Lcom_solnetra_richmedia_RichMedia_Handler:Com.Solnetra.Richmedia.IRichMediaPresentingDelegateInvoker, Solnetra")]
 		void OnPresent (global::Com.Solnetra.Richmedia.RichMedia p0);
 
 		/// <summary>
@@ -254,6 +257,7 @@ namespace Com.Solnetra.Richmedia {
 		/// invoker's CallBooleanMethod, and a managed handler's answer reaches Java through
 		/// n_ShouldPresent.
 		/// </summary>
+		[Register ("shouldPresent", "(Lcom/solnetra/richmedia/RichMedia;)Z", "GetShouldPresent_Lcom_solnetra_richmedia_RichMedia_Handler:Com.Solnetra.Richmedia.IRichMediaPresentingDelegateInvoker, Solnetra")]
 		bool ShouldPresent (global::Com.Solnetra.Richmedia.RichMedia p0);
 
 	}

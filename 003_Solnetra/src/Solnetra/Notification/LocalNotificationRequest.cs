@@ -1,0 +1,27 @@
+using System;
+using Android.Runtime;
+
+namespace Solnetra.Notification
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.solnetra.notification']/class[@name='LocalNotificationRequest']"
+	[global::Android.Runtime.Register ("com/solnetra/notification/LocalNotificationRequest", DoNotGenerateAcw=true)]
+	public class LocalNotificationRequest : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/solnetra/notification/LocalNotificationRequest", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (LocalNotificationRequest); }
+		}
+
+		protected LocalNotificationRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
