@@ -309,8 +309,13 @@ namespace Android.Runtime
                     DeleteRef (handle);
                 return inst.Peer;
             }
-            return (IJavaObject) Activator.CreateInstance (PeerType (value, type),
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+            try {
+                return (IJavaObject) Activator.CreateInstance (PeerType (value, type),
+                    BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+            } catch (TargetInvocationException e) {
+                ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+                throw;
+            }
         }
 
         static Type PeerType (object value, Type type)
