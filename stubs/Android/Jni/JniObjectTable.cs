@@ -159,6 +159,7 @@ namespace Android.Runtime
         static readonly Dictionary<IntPtr, object> refs = new Dictionary<IntPtr, object> ();
         static readonly Dictionary<string, JniClass> classes = new Dictionary<string, JniClass> ();
         static readonly List<JniMember> members = new List<JniMember> ();
+        static readonly Dictionary<string, IntPtr> memberIds = new Dictionary<string, IntPtr> ();
         static readonly List<JniCall> log = new List<JniCall> ();
         static readonly Dictionary<string, Type> registered = new Dictionary<string, Type> ();
         static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
@@ -238,7 +239,8 @@ namespace Android.Runtime
             var r = type.GetCustomAttribute<RegisterAttribute> (false);
             if (r != null)
                 return r.Name;
-            return (type.Namespace ?? "").ToLowerInvariant ().Replace ('.', '/') + "/" + type.Name;
+            string ns = type.Namespace ?? "";
+            return ns.ToLowerInvariant ().Replace ('.', '/') + "/" + type.FullName.Substring (ns.Length == 0 ? 0 : ns.Length + 1).Replace ('+', '_');
         }
 
         internal static JniClass ClassFor (Type type)
@@ -367,6 +369,11 @@ namespace Android.Runtime
 
         static IntPtr GetMember (JniClass cls, string name, string signature, bool isStatic)
         {
+            string key = cls.Name + (isStatic ? "::" : ".") + name + signature;
+            lock (gate) {
+                if (memberIds.TryGetValue (key, out var id))
+                    return id;
+            }
             var member = new JniMember {
                 Class = cls, Name = name, Signature = signature, IsStatic = isStatic,
                 Parameters = new List<string> (), Return = signature,
@@ -384,7 +391,7 @@ namespace Android.Runtime
             }
             lock (gate) {
                 members.Add (member);
-                return new IntPtr (members.Count);
+                return memberIds [key] = new IntPtr (members.Count);
             }
         }
 
