@@ -5,7 +5,7 @@ using Android.Views;
 using Google.Android.Material.Navigation;
 using AndroidX.Fragment.App;
 using Android.Content;
-using AndroidX.Core.Content;
+using AndroidX.Core.View;
 using System.IO;
 using IXTALOR.Droid.Fragments;
 using System;

@@ -1,9 +1,6 @@
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using AndroidX.RecyclerView.Widget;
-using IXTALOR.Core.ViewModels;
-using AndroidX.Core.Content;
 using Android.Content;
 
 namespace IXTALOR.Droid.Fragments

@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Java.IO;
 using IXTALOR.Core.Services;
 using IXTALOR.Droid.Services;
 using IXTALOR.Services;

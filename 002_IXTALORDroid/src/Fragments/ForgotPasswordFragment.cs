@@ -56,7 +56,7 @@ namespace IXTALOR.Droid.Fragments
             AndHUD.Shared.Show(Activity, "Verifying details...",maskType: MaskType.Black);
 
             var response = await UserRestService.Instance().ForgotPasswordAsync(_editTextEmail.Text.Trim());
-            if (response.Status == ResponseStatus.Success)
+            if (response.Status == ResponseStatus.OK)
             {
                 AndHUD.Shared.Show(Activity, "Password link sent", maskType: MaskType.Black);
                 await Task.Delay(1500);

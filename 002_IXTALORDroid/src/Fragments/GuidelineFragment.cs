@@ -15,7 +15,6 @@ using Android.Webkit;
 using Android.Widget;
 using AndroidHUD;
 using IXTALOR.Core.Models;
-using IXTALOR.Core.Repositories;
 using IXTALOR.Core.Services;
 using IXTALOR.Droid.Services;
 using IXTALOR.Services;

@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using IXTALOR.Core.Models;
 using IXTALOR.Core.Services;
+using IXTALOR.Services;
 using AndroidX.AppCompat.Widget;
 
 namespace IXTALOR.Droid.Fragments

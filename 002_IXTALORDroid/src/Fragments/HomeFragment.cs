@@ -5,9 +5,7 @@ using Android.OS;
 using Android.Views;
 using AndroidX.Fragment.App;
 using IXTALOR.Core.Services;
-using IXTALOR.Droid.Events;
 using IXTALOR.Droid.Services;
-using IXTALOR.Events;
 using Xamarin.Essentials;
 
 namespace IXTALOR.Droid.Fragments

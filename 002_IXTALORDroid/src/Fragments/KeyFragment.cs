@@ -5,8 +5,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using IXTALOR.Core.Models;
-using IXTALOR.Core.Repositories;
-using IXTALOR.Interfaces;
 using IXTALOR.Services;
 using Newtonsoft.Json;
 using Object = Java.Lang.Object;

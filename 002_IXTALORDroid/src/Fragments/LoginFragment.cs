@@ -6,7 +6,6 @@ using AndroidHUD;
 using IXTALOR.Core.Services;
 using IXTALOR.Droid.Services;
 using IXTALOR.Enums;
-using IXTALOR.Events;
 using IXTALOR.Services;
 using AndroidX.Fragment.App;
 using System.Threading.Tasks;
@@ -55,7 +54,7 @@ namespace IXTALOR.Droid.Fragments
             var response = await UserRestService.Instance().LoginAsync(_editTextEmail.Text.Trim(), _editTextPassword.Text.Trim());
             switch (response.Status)
             {
-                case ResponseStatus.Success:
+                case ResponseStatus.OK:
                     UpdateService updateService = new UpdateService(Activity);
                     var result = await updateService.ForceUpdate();
                     if (!result)

@@ -28,7 +28,7 @@ namespace IXTALOR.Droid.Services
             isError = false;
             var res = await UpdateRestService.Instance().GetUpdateStatusAsync();
 
-            if (res.Status != ResponseStatus.Ok)
+            if (res.Status != ResponseStatus.OK)
             {
                 isError = true;
             }
@@ -54,7 +54,7 @@ namespace IXTALOR.Droid.Services
             isError = false;
             var res = await UpdateRestService.Instance().GetUpdateStatusAsync();
 
-            if (res.Status != ResponseStatus.Ok)
+            if (res.Status != ResponseStatus.OK)
             {
                 isError = true;
             }
@@ -95,7 +95,7 @@ namespace IXTALOR.Droid.Services
 
             var res = await UpdateRestService.Instance().DownloadHtmlUpdateAsync(updateStatus.HtmlFileName);
 
-            if (res.Status != ResponseStatus.Ok)
+            if (res.Status != ResponseStatus.OK)
                 isError = true;
             else
             {
@@ -134,7 +134,7 @@ namespace IXTALOR.Droid.Services
             // update content
             var res = await UpdateRestService.Instance().DownloadHtmlUpdateAsync(updateStatus.UpdateFileName);
 
-            if (res.Status != ResponseStatus.Ok)
+            if (res.Status != ResponseStatus.OK)
                 isError = true;
             else
             {
