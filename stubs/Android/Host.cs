@@ -239,8 +239,9 @@ namespace AndroidHost
         public static void Launch(Intent intent, bool fromApp)
         {
             var type = intent.Component ?? App.GetTypes().FirstOrDefault(t => t.GetCustomAttributes<IntentFilterAttribute>().Any(f =>
-                f.Actions.Contains(intent.Action) && intent.Data != null && f.DataScheme == intent.Data.Scheme
-                && (f.DataHost == null || f.DataHost == intent.Data.Host)));
+                f.Actions.Contains(intent.Action) && intent.Data != null
+                && string.Equals(f.DataScheme, intent.Data.Scheme, StringComparison.OrdinalIgnoreCase)
+                && (f.DataHost == null || string.Equals(f.DataHost, intent.Data.Host, StringComparison.OrdinalIgnoreCase))));
             if (type == null)
             {
                 Note("no activity takes " + intent.Action + " " + intent.Data);

@@ -107,6 +107,8 @@ namespace AndroidHUD
 
         public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black, TimeSpan? timeout = null, Action clickCallback = null, bool centered = true, Action cancelCallback = null)
         {
+            if (status != Message)
+                Host.Note("hud: " + status);
             Message = status ?? "";
         }
 
