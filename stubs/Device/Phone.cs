@@ -267,7 +267,8 @@ namespace Device
             doc.LoadHtml(html ?? "");
             foreach (var node in doc.DocumentNode.Descendants().Where(n => n.Name == "head" || n.Name == "script" || n.Name == "style").ToList())
                 node.Remove();
-            string Text(HtmlNode node) => Regex.Replace(WebUtility.HtmlDecode(node.InnerText), @"\s+", " ").Trim();
+            string Text(HtmlNode node) => Regex.Replace(WebUtility.HtmlDecode(string.Join(" ",
+                node.DescendantsAndSelf().Where(n => n.NodeType == HtmlNodeType.Text).Select(n => n.InnerText))), @"\s+", " ").Trim();
             yield return "page: " + Text(doc.DocumentNode);
             foreach (var a in doc.DocumentNode.Descendants("a").Where(a => a.Attributes["href"] != null))
                 yield return "link: " + Text(a) + " -> " + a.GetAttributeValue("href", "");

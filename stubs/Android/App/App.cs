@@ -196,6 +196,8 @@ namespace Android.App
 
         public void Show()
         {
+            if (Context is Activity activity && !Host.Activities.Contains(activity))
+                throw new WindowManagerBadTokenException("Unable to add window -- is your activity running?");
             if (!IsShowing)
                 Host.Dialogs.Add(this);
         }

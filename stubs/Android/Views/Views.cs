@@ -156,6 +156,13 @@ namespace Android.Views
         }
     }
 
+    public partial class WindowManagerBadTokenException : Exception
+    {
+        public WindowManagerBadTokenException(string message) : base(message)
+        {
+        }
+    }
+
     public partial interface IMenu
     {
         IMenuItem FindItem(int id);
