@@ -8,3 +8,9 @@ if ! /usr/bin/python3 -c 'import pyftpdlib' 2>/dev/null; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq python3-pyftpdlib >/dev/null
 fi
+
+# npm: the app's build fetches the jquery package for its assets.
+if ! command -v npm >/dev/null; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq npm >/dev/null
+fi
