@@ -1,6 +1,8 @@
 using System;
 using Android.App;
 using Android.Runtime;
+using IXTALOR.Core.Services;
+using IXTALOR.Services;
 
 namespace IXTALOR.Droid
 {
@@ -17,6 +19,7 @@ namespace IXTALOR.Droid
         {
             base.OnCreate();
             instance = this;
+            AsyncHelper.RunSync(() => SqliteService.Instance().CreateDatabaseAsync());
         }
     }
 }

@@ -2,7 +2,6 @@
  * The start through the stand-in phone's own code: the splash hands over to MainActivity's home
  * page, and the drawer's About item shows the About page.
  */
-using Device;
 using Xunit;
 
 namespace IXTALOR.Tests.App
@@ -12,15 +11,8 @@ namespace IXTALOR.Tests.App
         [Fact]
         public void SplashHandsOverToHomeThenDrawerOpensAbout()
         {
-            var phone = new Phone();
-            phone.Start();
-
-            string screen = "";
-            for (int i = 0; i < 60 && !screen.Contains("link: Login -> ixtalor://account"); i++)
-            {
-                phone.Run("wait 250");
-                screen = phone.Run("screen");
-            }
+            var phone = AppSession.Start();
+            string screen = phone.Run("screen");
             Assert.Contains("activity: MainActivity", screen);
             Assert.Contains("action bar: hidden", screen);
             Assert.Contains("link: Guidelines -> ixtalor://tab=1", screen);

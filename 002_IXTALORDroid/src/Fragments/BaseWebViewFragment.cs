@@ -117,7 +117,7 @@ namespace IXTALOR.Droid.Fragments
                 // The app navigation
                 if(url.StartsWith("ixtalor://tab=", StringComparison.InvariantCulture))
                 {
-                    var tabIndex = Convert.ToInt32(url.Substring(10));
+                    var tabIndex = Convert.ToInt32(url.Substring(14));
                     var user = AsyncHelper.RunSync(() => SqliteService.Instance().GetUserAsync());
                     if (user == null)
                     {
@@ -150,15 +150,15 @@ namespace IXTALOR.Droid.Fragments
                 // The category tab
                 if (url.StartsWith("ixtalor://category=", StringComparison.InvariantCulture))
                 {
-                    var navigationName = url.Substring(15);
+                    var navigationName = url.Substring(19);
                     navigationName = System.Net.WebUtility.UrlDecode(navigationName);
-                    ((MainActivity)_context).ReplaceFragment(GuidelineListFragment.NewInstance(navigationName, true));
+                    ((MainActivity)_context).ReplaceFragment(GuidelineListFragment.NewInstance(navigationName));
                     return true;
                 }
                 // The author tab
                 if (url.StartsWith("ixtalor://author=", StringComparison.InvariantCulture))
                 {
-                    var author = url.Substring(13);
+                    var author = url.Substring(17);
                     author = System.Net.WebUtility.UrlDecode(author);
                     ((MainActivity)_context).ReplaceFragment(GuidelineListFragment.NewInstance(author, true));
                     return true;
