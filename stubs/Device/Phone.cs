@@ -265,6 +265,7 @@ namespace Device
         {
             var doc = new HtmlDocument();
             doc.LoadHtml(html ?? "");
+            string style = string.Join(" ", doc.DocumentNode.Descendants("style").Select(s => s.InnerText));
             foreach (var node in doc.DocumentNode.Descendants().Where(n => n.Name == "head" || n.Name == "script" || n.Name == "style").ToList())
                 node.Remove();
             string Text(HtmlNode node) => Regex.Replace(WebUtility.HtmlDecode(string.Join(" ",
@@ -272,6 +273,13 @@ namespace Device
             yield return "page: " + Text(doc.DocumentNode);
             foreach (var a in doc.DocumentNode.Descendants("a").Where(a => a.Attributes["href"] != null))
                 yield return "link: " + Text(a) + " -> " + a.GetAttributeValue("href", "");
+            // The background colours the page's style gives elements through their class.
+            foreach (var node in doc.DocumentNode.Descendants().Where(n => n.GetAttributeValue("class", "").Length > 0))
+            {
+                var colour = Regex.Match(style, @"\." + Regex.Escape(node.GetAttributeValue("class", "")) + @"\s*\{\s*background:\s*([^;}]+)");
+                if (colour.Success)
+                    yield return "colour: " + node.Name + "." + node.GetAttributeValue("class", "") + " " + colour.Groups[1].Value.Trim();
+            }
         }
     }
 }

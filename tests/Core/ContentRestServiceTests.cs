@@ -29,12 +29,12 @@ namespace IXTALOR.Tests.Core
             Assert.Equal(new[] { true, false, true, false }, g.Select(x => x.IsNurseGuideline));
 
             Guideline asthma = g[0];
-            Assert.Equal((101, "Respiratory", "Guideline", "Jane Moss", "A-11"), (asthma.Id, asthma.NavigationName, asthma.Type, asthma.Author, asthma.AuthorKey));
+            Assert.Equal((101, "Respiratory", "NICE guideline", "Jane Moss", "A-11"), (asthma.Id, asthma.NavigationName, asthma.Type, asthma.Author, asthma.AuthorKey));
             Assert.Equal(("Asthma in adults", "Asthma in adults: diagnosis and stepwise treatment"), (asthma.Title, asthma.LongTitle));
             Assert.Equal(new DateTime(2023, 2, 1, 9, 30, 0), asthma.DateCreated);
             var contents = JsonConvert.DeserializeObject<List<GuidelineContent>>(asthma.ContentsJson);
             Assert.Equal(new[] { "Diagnosis:diagnosis:0", "Treatment:treatment:1" }, contents.Select(c => $"{c.Title}:{c.HtmlId}:{c.Position}"));
-            Assert.Equal(("", "Summary"), (g[1].LongTitle, g[1].Type));
+            Assert.Equal(("", "SIGN guideline"), (g[1].LongTitle, g[1].Type));
         }
     }
 }
