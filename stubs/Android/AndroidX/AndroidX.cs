@@ -64,8 +64,10 @@ namespace AndroidX.Fragment.App
                 base.OnBackPressed();
         }
 
+        // Commits made in OnCreate run as the activity starts, before it and its fragments resume.
         internal override void PerformResume()
         {
+            SupportFragmentManager.ExecutePending();
             base.PerformResume();
             SupportFragmentManager.DispatchResume();
         }
@@ -93,6 +95,7 @@ namespace AndroidX.Fragment.App
         readonly FragmentActivity activity;
         internal readonly List<Fragment> added = new List<Fragment>();
         readonly List<FragmentTransaction> backStack = new List<FragmentTransaction>();
+        internal readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
 
         internal FragmentManager(FragmentActivity activity)
         {
@@ -106,7 +109,17 @@ namespace AndroidX.Fragment.App
         // Like a commit, the pop runs on the UI thread's next turn.
         public void PopBackStack() => Host.Post(Pop);
 
-        internal void Execute(FragmentTransaction transaction)
+        internal void ExecutePending()
+        {
+            while (pending.Count > 0)
+            {
+                var transaction = pending[0];
+                pending.RemoveAt(0);
+                Execute(transaction);
+            }
+        }
+
+        void Execute(FragmentTransaction transaction)
         {
             foreach (var op in transaction.ops)
             {
@@ -220,7 +233,8 @@ namespace AndroidX.Fragment.App
         // Runs on the UI thread's next turn, as Android schedules a commit.
         public int Commit()
         {
-            Host.Post(() => manager.Execute(this));
+            manager.pending.Add(this);
+            Host.Post(manager.ExecutePending);
             return addToBackStack ? manager.BackStackEntryCount : -1;
         }
     }
