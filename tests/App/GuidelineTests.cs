@@ -52,7 +52,7 @@ namespace IXTALOR.Tests.App
 
             phone.Run("item listView 1");
             string screen = phone.Run("screen");
-            Assert.Contains("script: var yPos = ($('h2')[1]).offsetTop;window.scrollTo(0, yPos);", screen);
+            Assert.Contains("script: var yPos = ($('h2')[2]).offsetTop;window.scrollTo(0, yPos);", screen);
             Assert.DoesNotContain("dialog: Contents", screen);
         }
 

@@ -33,7 +33,7 @@ namespace IXTALOR.Tests.Core
             Assert.Equal(("Asthma in adults", "Asthma in adults: diagnosis and stepwise treatment"), (asthma.Title, asthma.LongTitle));
             Assert.Equal(new DateTime(2023, 2, 1, 9, 30, 0), asthma.DateCreated);
             var contents = JsonConvert.DeserializeObject<List<GuidelineContent>>(asthma.ContentsJson);
-            Assert.Equal(new[] { "Diagnosis:diagnosis:0", "Treatment:treatment:1" }, contents.Select(c => $"{c.Title}:{c.HtmlId}:{c.Position}"));
+            Assert.Equal(new[] { "Diagnosis:diagnosis:0", "Treatment:treatment:2" }, contents.Select(c => $"{c.Title}:{c.HtmlId}:{c.Position}"));
             Assert.Equal(("", "SIGN guideline"), (g[1].LongTitle, g[1].Type));
         }
     }

@@ -242,7 +242,7 @@ namespace IXTALOR.Droid.Fragments
                     var selectedIndex = Convert.ToInt32(i);
 
                     var jScript =
-                        "var yPos = (" + "$('h2')" + "[" + selectedIndex.ToString() + "]).offsetTop;" +
+                        "var yPos = (" + "$('h2')" + "[" + Contents[selectedIndex].Position.ToString() + "]).offsetTop;" +
                         "window.scrollTo(0, yPos);";
                     _webView.EvaluateJavascript(jScript, null);
                 });
