@@ -78,6 +78,15 @@ namespace IXTALOR.Droid
             }
         }
 
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            if (TextUtils.Equals(intent.Action, "android.intent.action.VIEW"))
+            {
+                OpenUrl(intent.Data);
+            }
+        }
+
         protected override void OnResume() {
             base.OnResume();
         }
@@ -111,7 +120,7 @@ namespace IXTALOR.Droid
                     stream.Close();
                 }
 
-                File.CreateText(newLocalDir);
+                File.CreateText(newLocalDir).Dispose();
             }
         }
 
@@ -124,10 +133,7 @@ namespace IXTALOR.Droid
             }
             else
             {
-                if (SupportFragmentManager.BackStackEntryCount > 1)
-                {
-                    base.OnBackPressed();
-                }
+                base.OnBackPressed();
             }
         }
 

@@ -1,7 +1,7 @@
 /*
  * The links a user follows, through the phone: the home page's ixtalor:// links (a tab while signed
  * out goes to the login screen), the deep link to a guideline, an http link handed to the browser,
- * and back, which closes the open drawer and leaves a back stack of one entry where it is.
+ * and back, which closes the open drawer, then pops the deep link's guideline back to the home page.
  */
 using Xunit;
 
@@ -35,7 +35,7 @@ namespace IXTALOR.Tests.App
         }
 
         [Fact]
-        public void DeepLinkOpensGuidelineAndBackClosesDrawerOnly()
+        public void DeepLinkOpensGuidelineAndBackClosesDrawerThenReturnsHome()
         {
             var phone = AppSession.Start();
             phone.Run("dialog No");
@@ -50,7 +50,7 @@ namespace IXTALOR.Tests.App
             phone.Run("back");
             Assert.Equal(screen, phone.Run("screen"));
             phone.Run("back");
-            Assert.Equal(screen, phone.Run("screen"));
+            Assert.Contains("action bar: hidden", AppSession.WaitFor(phone, "link: Login -> ixtalor://account"));
         }
 
         [Fact]

@@ -2,7 +2,8 @@
  * The start through the stand-in phone's own code, as on a first start (no database, no copied
  * pages): the splash hands over to MainActivity, the HTML assets are copied into the files folder
  * and the tables made; the sponsor page shows first, then the home page with its page-finished
- * scripts, then the update check's dialog.
+ * scripts, then the update check's dialog. Leaving for another screen while the sponsor page
+ * shows leaves the app running on that screen.
  */
 using System;
 using System.IO;
@@ -35,6 +36,18 @@ namespace IXTALOR.Tests.App
             Assert.True(File.Exists(Path.Combine(files, "homepage.html")));
             Assert.True(File.Exists(SqliteService.dbPath));
             AppSession.WaitFor(phone, "dialog: Update Available");
+        }
+
+        [Fact]
+        public void LeavingHomeWhileTheSponsorPageShowsKeepsTheAppRunning()
+        {
+            AppSession.Start().Run("quit");
+            var phone = new Phone();
+            phone.Start();
+            AppSession.WaitFor(phone, "page: Our Sponsor");
+            phone.Run("nav nav_about");
+            phone.Run("wait 2500");
+            Assert.Contains("title: About", phone.Run("screen"));
         }
     }
 }

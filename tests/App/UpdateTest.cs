@@ -1,7 +1,8 @@
 /*
  * The update dialog's Yes through the phone: signed out, the HTML zip is unzipped into the files
  * folder and the status saved, with no content; signed in (the account service has saved the user)
- * with no content yet, the content zip's navigations and guidelines are saved too.
+ * with no content yet, the content zip's navigations and guidelines are saved too; a newer content
+ * zip the update server lacks leaves the saved status as it was, so the update is offered again.
  */
 using System;
 using System.IO;
@@ -34,6 +35,21 @@ namespace IXTALOR.Tests.App
             Assert.Equal(1, AsyncHelper.RunSync(() => db.GetUpdateStatusAsync()).ContentVersion);
             Assert.Equal(2, AsyncHelper.RunSync(() => db.GetNavigationsAsync()).Count);
             Assert.Equal(4, AsyncHelper.RunSync(() => db.GetGuidelinesAsync()).Count);
+
+            string status = Path.Combine(LocalServers.UpdateFolder, "UpdateStatusV2.json");
+            string published = File.ReadAllText(status);
+            try
+            {
+                File.WriteAllText(status, published.Replace("\"ContentVersion\":1", "\"ContentVersion\":2").Replace("UpdateContent_v1", "UpdateContent_v2"));
+                phone.Run("nav nav_home");
+                AppSession.WaitFor(phone, "dialog: Update Available");
+                phone.Run("dialog Yes");
+                Assert.Equal(1, AsyncHelper.RunSync(() => db.GetUpdateStatusAsync()).ContentVersion);
+            }
+            finally
+            {
+                File.WriteAllText(status, published);
+            }
         }
     }
 }

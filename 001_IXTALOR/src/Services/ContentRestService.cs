@@ -75,6 +75,7 @@ namespace IXTALOR.Services
                 catch (Exception ex)
                 {
                     Crashes.TrackError(ex);
+                    throw;
                 }
             }
             else

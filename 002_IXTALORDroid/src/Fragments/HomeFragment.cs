@@ -29,12 +29,12 @@ namespace IXTALOR.Droid.Fragments
         private async void LoadData()
         {
 
-            if (!((MainActivity)Activity).SponsorLoaded)
+            if (!_mainActivity.SponsorLoaded)
             {
-                ((MainActivity)Activity).SponsorLoaded = true;
+                _mainActivity.SponsorLoaded = true;
 
                 var htmlContent = System.IO.File.ReadAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "sponsor.html"));
-                Activity.RunOnUiThread(() =>
+                _mainActivity.RunOnUiThread(() =>
                 {
                     _webView.LoadDataWithBaseURL(_baseUrl, htmlContent, "text/html", "UTF-8", null);
                 });
@@ -42,23 +42,23 @@ namespace IXTALOR.Droid.Fragments
                 await Task.Delay(2000);
 
                 htmlContent = System.IO.File.ReadAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "homepage.html"));
-                Activity.RunOnUiThread(() =>
+                _mainActivity.RunOnUiThread(() =>
                 {
                     _webView.LoadDataWithBaseURL(_baseUrl, htmlContent, "text/html", "UTF-8", null);
                 });
             }
             else
             {
-                ((MainActivity)Activity).SponsorLoaded = true;
+                _mainActivity.SponsorLoaded = true;
 
                 var htmlContent = System.IO.File.ReadAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "homepage.html"));
-                Activity.RunOnUiThread(() =>
+                _mainActivity.RunOnUiThread(() =>
                 {
                     _webView.LoadDataWithBaseURL(_baseUrl, htmlContent, "text/html", "UTF-8", null);
                 });
             }
 
-            UpdateService updateService = new UpdateService(Activity);
+            UpdateService updateService = new UpdateService(_mainActivity);
             await updateService.CheckUpdates();
         }
 

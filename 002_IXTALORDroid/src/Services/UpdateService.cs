@@ -102,8 +102,8 @@ namespace IXTALOR.Droid.Services
                 // download update file and unzip
                 var fileData = res.Content;
                 string unzipPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                Stream vZipMemoryStream = new MemoryStream(fileData);//this byte is the downloaded file.
-                ZipArchive vZipArchive = new ZipArchive(vZipMemoryStream);
+                using Stream vZipMemoryStream = new MemoryStream(fileData);//this byte is the downloaded file.
+                using ZipArchive vZipArchive = new ZipArchive(vZipMemoryStream);
                 vZipArchive.ExtractToDirectory(unzipPath, true);
 
                 // may have to re-download new content if not current
@@ -114,8 +114,9 @@ namespace IXTALOR.Droid.Services
                     await GetContent(updateStatus);
                 }
 
-                // save latest status
-                await SqliteService.Instance().SaveUpdateStatusAsync(updateStatus);
+                // save latest status, unless the content download failed, so that it is tried again
+                if (!isError)
+                    await SqliteService.Instance().SaveUpdateStatusAsync(updateStatus);
             }
 
             _activity.RunOnUiThread(() =>
@@ -141,8 +142,8 @@ namespace IXTALOR.Droid.Services
                 // download update file and unzip
                 var fileData = res.Content;
                 string unzipPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.GetFileNameWithoutExtension(updateStatus.UpdateFileName));
-                Stream vZipMemoryStream = new MemoryStream(fileData);//this byte is the downloaded file.
-                ZipArchive vZipArchive = new ZipArchive(vZipMemoryStream);
+                using Stream vZipMemoryStream = new MemoryStream(fileData);//this byte is the downloaded file.
+                using ZipArchive vZipArchive = new ZipArchive(vZipMemoryStream);
                 vZipArchive.ExtractToDirectory(unzipPath, true);
 
                 _activity.RunOnUiThread(() =>

@@ -125,6 +125,9 @@ namespace AndroidX.Fragment.App
             {
                 op.Removed.AddRange(added.Where(f => f.containerId == op.ContainerId));
                 op.Removed.ForEach(Remove);
+                // A fragment removed with no back stack entry to bring it back is detached.
+                if (!transaction.addToBackStack)
+                    op.Removed.ForEach(f => f.Activity = null);
                 Add(op.ContainerId, op.Fragment);
             }
             if (transaction.addToBackStack)
@@ -141,6 +144,7 @@ namespace AndroidX.Fragment.App
             foreach (var op in Enumerable.Reverse(transaction.ops))
             {
                 Remove(op.Fragment);
+                op.Fragment.Activity = null;
                 op.Removed.ForEach(f => Add(op.ContainerId, f));
             }
             activity.InvalidateOptionsMenu();

@@ -27,23 +27,25 @@ namespace IXTALOR.Core.Services
             string baseFolder = "/home/ixtalor/public_html/guidelines_app";
 
             callback($"Connecting to {host}");
-            var client = new FtpClient(host);
-            client.Credentials = new System.Net.NetworkCredential(user, pass);
-            await client.ConnectAsync();
-            // If the client does not report itself connected, the method returns with no error and
-            // no further callbacks.
-            if (client.IsConnected)
+            using (var client = new FtpClient(host))
             {
-                callback("Connected");
+                client.Credentials = new System.Net.NetworkCredential(user, pass);
+                await client.ConnectAsync();
+                // If the client does not report itself connected, the method returns with no error and
+                // no further callbacks.
+                if (client.IsConnected)
+                {
+                    callback("Connected");
 
-                callback($"Uploading file {Path.GetFileName(file)}");
-                // Overwrites any remote file with the same name; the false argument means no
-                // missing remote folders are created, and FtpVerify.None skips checking the
-                // transfer.
-                await client.UploadFileAsync(file, $"{baseFolder}/{Path.GetFileName(file)}", FtpRemoteExists.Overwrite, false, FtpVerify.None);
+                    callback($"Uploading file {Path.GetFileName(file)}");
+                    // Overwrites any remote file with the same name; the false argument means no
+                    // missing remote folders are created, and FtpVerify.None skips checking the
+                    // transfer.
+                    await client.UploadFileAsync(file, $"{baseFolder}/{Path.GetFileName(file)}", FtpRemoteExists.Overwrite, false, FtpVerify.None);
 
-                callback("Disconnecting");
-                await client.DisconnectAsync();
+                    callback("Disconnecting");
+                    await client.DisconnectAsync();
+                }
             }
         }
     }
