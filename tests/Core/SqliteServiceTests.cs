@@ -71,7 +71,7 @@ namespace IXTALOR.Tests.Core
         public async Task GuidelineQueries()
         {
             var db = await WithUpdate();
-            Assert.Equal(new[] { "G2", "G1" }, (await db.GetGuidelinesByNavigationCodeAsync("Cardio")).Select(g => g.Code));
+            Assert.Equal(new[] { "G2", "G1" }, (await db.GetGuidelinesByNavigationNameAsync("Cardio")).Select(g => g.Code));
             Assert.Equal(new[] { "G3", "G1" }, (await db.GetGuidelinesByAuthorAsync("Smith")).Select(g => g.Code));
             Assert.Equal(new[] { "G1" }, (await db.SearchGuidelinesAsync("HEART")).Select(g => g.Code));
             Assert.Equal(new[] { "G2" }, (await db.SearchGuidelinesAsync(" angina man")).Select(g => g.Code));

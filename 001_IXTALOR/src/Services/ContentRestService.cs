@@ -25,7 +25,7 @@ namespace IXTALOR.Services
         {
             httpClient = new HttpClient()
             {
-                MaxResponseContentBufferSize = 2147483647,
+                MaxResponseContentBufferSize = int.MaxValue,
                 Timeout = TimeSpan.FromSeconds(30),
                 BaseAddress = new Uri(baseAddress)
             };
@@ -214,13 +214,13 @@ namespace IXTALOR.Services
                         updateCallback(string.Format("{0} Story Url: {1}", isNurseGuideline ? "Nurses" : "", storyUrl));
                     }
                     else
-                        updateCallback(string.Format("Story Downoad Failed. API did not return a valid response."));
+                        updateCallback("Story Downoad Failed. API did not return a valid response.");
                 }
                 catch (Exception ex)
                 {
                     updateCallback(string.Format("Content Download Failed with Message: {0}", ex.Message));
                     updateCallback(string.Format("Content Download Failed with Exception: {0}", ex.StackTrace));
-                    updateCallback(string.Format("Contining ..."));
+                    updateCallback("Contining ...");
                     if (!ignoreErrors)
                     {
                         throw ex;
@@ -244,14 +244,13 @@ namespace IXTALOR.Services
                 await GetContentList("GLN app", featuredArticles);
 
 
-                var guidelineCount = (featuredArticles).Count;
-                var total = guidelineCount;
+                var guidelineCount = featuredArticles.Count;
 
                 updateCallback(string.Format("Guideline Content Lists contain {0} records", guidelineCount));
 
                 updateCallback("Extracting Guideline Content from Lists");
 
-                var update = await GetGuidelines(featuredArticles, false, updateCallback, 1, total, ignoreErrors);
+                var update = await GetGuidelines(featuredArticles, false, updateCallback, 1, guidelineCount, ignoreErrors);
 
                 serviceResponse.Content = update;
                 serviceResponse.Status = ResponseStatus.OK;

@@ -102,9 +102,9 @@ namespace IXTALOR.Services
         }
         public async Task SaveUpdateAsync(Update update, Action<string> callback)
         {
-            callback(string.Format("Deleting Navigation records"));
+            callback("Deleting Navigation records");
             await GetDbConnection().DeleteAllAsync<Navigation>();
-            callback(string.Format("Deleting Guideline records"));
+            callback("Deleting Guideline records");
             await GetDbConnection().DeleteAllAsync<Guideline>();
             callback("Saving Navigations");
             var distinctNavigations = update.Navigations.GroupBy(x => x.Name).Select(x => x.First());
@@ -126,19 +126,19 @@ namespace IXTALOR.Services
         #region Guideline Operations
         public async Task<Guideline> GetGuidelineAsync(int id)
         {
-            return await GetDbConnection().Table<Core.Models.Guideline>().FirstOrDefaultAsync(x => x.Id == id);
+            return await GetDbConnection().Table<Guideline>().FirstOrDefaultAsync(x => x.Id == id);
         }
         public async Task<List<Guideline>> GetGuidelinesAsync()
         {
             return await GetDbConnection().Table<Guideline>().ToListAsync();
         }
-        public async Task<List<Guideline>> GetGuidelinesByNavigationCodeAsync(string navigationName)
+        public async Task<List<Guideline>> GetGuidelinesByNavigationNameAsync(string navigationName)
         {
-            return await GetDbConnection().Table<Core.Models.Guideline>().OrderByDescending(x=> x.DateCreated).Where(x => x.NavigationName.Equals(navigationName)).ToListAsync();
+            return await GetDbConnection().Table<Guideline>().OrderByDescending(x=> x.DateCreated).Where(x => x.NavigationName.Equals(navigationName)).ToListAsync();
         }
         public async Task<List<Guideline>> GetGuidelinesByAuthorAsync(string author)
         {
-            return await GetDbConnection().Table<Core.Models.Guideline>().OrderByDescending(x => x.DateCreated).Where(x => x.Author.Equals(author)).ToListAsync();
+            return await GetDbConnection().Table<Guideline>().OrderByDescending(x => x.DateCreated).Where(x => x.Author.Equals(author)).ToListAsync();
         }
         public async Task<List<Guideline>> SearchGuidelinesAsync(string searchText)
         {
@@ -174,8 +174,8 @@ namespace IXTALOR.Services
         public async Task ToggleFavouritesAsync(string guidelineCode)
         {
             var connection = GetDbConnection();
-            var favouriteCount = await connection.Table<Favourite>().Where(x => x.GuidelineCode == guidelineCode).FirstOrDefaultAsync();
-            if (favouriteCount == null)
+            var existingFavourite = await connection.Table<Favourite>().Where(x => x.GuidelineCode == guidelineCode).FirstOrDefaultAsync();
+            if (existingFavourite == null)
             {
                 var favourite = new Favourite
                 {
@@ -185,7 +185,7 @@ namespace IXTALOR.Services
                 await connection.InsertAsync(favourite);
             }
             else {
-                await connection.DeleteAsync(favouriteCount);
+                await connection.DeleteAsync(existingFavourite);
             }
         }
         public async Task<int> FavouriteCountAsync()

@@ -118,7 +118,7 @@ namespace IXTALOR.Droid.Fragments
                 }
                 else
                 {
-                    Guidelines = AsyncHelper.RunSync(() => SqliteService.Instance().GetGuidelinesByNavigationCodeAsync(_navigationName));
+                    Guidelines = AsyncHelper.RunSync(() => SqliteService.Instance().GetGuidelinesByNavigationNameAsync(_navigationName));
                     _fragmentTitle = _navigationName;
                 }
 

@@ -88,8 +88,7 @@ namespace IXTALOR.Core.Services
                 HttpResponseMessage httpResponse = await httpClient.GetAsync(updateFileName).ConfigureAwait(false);
                 if (httpResponse.IsSuccessStatusCode)
                 {
-                    UpdateStatus freq = JsonConvert.DeserializeObject<UpdateStatus>(httpResponse.Content.ReadAsStringAsync().Result);
-                    responseData.Content = freq;
+                    responseData.Content = JsonConvert.DeserializeObject<UpdateStatus>(httpResponse.Content.ReadAsStringAsync().Result);
                     responseData.Status = IXTALOR.Enums.ResponseStatus.OK;
                     return responseData;
                 }
