@@ -54,7 +54,7 @@ namespace IXTALOR.Droid
             var intent = this.Intent;
             var action = intent.Action;
             var data = intent.Data;
-            if ( TextUtils.Equals(action, "android.intent.action.VIEW"))
+            if ( TextUtils.Equals(action, Intent.ActionView))
             {
                 OpenUrl(data);
             }
@@ -81,7 +81,7 @@ namespace IXTALOR.Droid
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
-            if (TextUtils.Equals(intent.Action, "android.intent.action.VIEW"))
+            if (TextUtils.Equals(intent.Action, Intent.ActionView))
             {
                 OpenUrl(intent.Data);
             }
@@ -98,17 +98,15 @@ namespace IXTALOR.Droid
         void CheckSetup()
         {
             // check whether setup needed
-            string newLocalDir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "setup-2.txt");
+            string setupFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "setup-2.txt");
 
-            if (!File.Exists(newLocalDir))
+            if (!File.Exists(setupFile))
             {
                 // copy over html files
-                var _assets = this.Assets;
-
-                var list = _assets.List("HTML");
+                var list = Assets.List("HTML");
                 foreach (var item in list)
                 {
-                    var stream = _assets.Open("HTML/" + item);
+                    var stream = Assets.Open("HTML/" + item);
 
                     using var ms = new MemoryStream();
                     stream.CopyTo(ms);
@@ -120,7 +118,7 @@ namespace IXTALOR.Droid
                     stream.Close();
                 }
 
-                File.CreateText(newLocalDir).Dispose();
+                File.CreateText(setupFile).Dispose();
             }
         }
 

@@ -66,14 +66,14 @@ namespace IXTALOR.Droid.Fragments
             
             AndHUD.Shared.Dismiss();
             DialogService.ShowMessage(Activity, "Cannot Send Password Link",
-                $"Please contact us for further assistance.");
+                "Please contact us for further assistance.");
         }
 
         public override void OnResume()
         {
             base.OnResume();
             SetCurrentScreen("Forgot Password");
-            Activity.Title = @"Forgot Password";
+            Activity.Title = "Forgot Password";
         }
     }
 }

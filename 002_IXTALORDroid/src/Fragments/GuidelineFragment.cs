@@ -82,7 +82,6 @@ namespace IXTALOR.Droid.Fragments
 
             if (_showNotes && _isNote)
             {
-                _showNotes = true;
                 AddNote();
             }
 
@@ -239,10 +238,8 @@ namespace IXTALOR.Droid.Fragments
                 _guideline.Title,
                 items, delegate(int i)
                 {
-                    var selectedIndex = Convert.ToInt32(i);
-
                     var jScript =
-                        "var yPos = (" + "$('h2')" + "[" + Contents[selectedIndex].Position.ToString() + "]).offsetTop;" +
+                        "var yPos = ($('h2')[" + Contents[i].Position.ToString() + "]).offsetTop;" +
                         "window.scrollTo(0, yPos);";
                     _webView.EvaluateJavascript(jScript, null);
                 });

@@ -43,7 +43,7 @@ namespace IXTALOR.Droid.Services
 
             this._activity.RunOnUiThread(() =>
             {
-                AndroidHUD.AndHUD.Shared.Dismiss();
+                AndHUD.Shared.Dismiss();
             });
 
             return isError;
@@ -80,7 +80,7 @@ namespace IXTALOR.Droid.Services
 
             this._activity.RunOnUiThread(() =>
             {
-                AndroidHUD.AndHUD.Shared.Dismiss();
+                AndHUD.Shared.Dismiss();
             });
 
             return isError;
@@ -90,7 +90,7 @@ namespace IXTALOR.Droid.Services
         {
             _activity.RunOnUiThread(() =>
             {
-                AndHUD.Shared.Show(_activity, $"Updating app data...", -1, MaskType.Black);
+                AndHUD.Shared.Show(_activity, "Updating app data...", -1, MaskType.Black);
             });
 
             var res = await UpdateRestService.Instance().DownloadHtmlUpdateAsync(updateStatus.HtmlFileName);
@@ -102,9 +102,9 @@ namespace IXTALOR.Droid.Services
                 // download update file and unzip
                 var fileData = res.Content;
                 string unzipPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                using Stream vZipMemoryStream = new MemoryStream(fileData);//this byte is the downloaded file.
-                using ZipArchive vZipArchive = new ZipArchive(vZipMemoryStream);
-                vZipArchive.ExtractToDirectory(unzipPath, true);
+                using Stream zipStream = new MemoryStream(fileData);//this byte is the downloaded file.
+                using ZipArchive zipArchive = new ZipArchive(zipStream);
+                zipArchive.ExtractToDirectory(unzipPath, true);
 
                 // may have to re-download new content if not current
                 var user = await SqliteService.Instance().GetUserAsync();
@@ -121,7 +121,7 @@ namespace IXTALOR.Droid.Services
 
             _activity.RunOnUiThread(() =>
             {
-                AndroidHUD.AndHUD.Shared.Dismiss();
+                AndHUD.Shared.Dismiss();
             });
         }
 
@@ -129,7 +129,7 @@ namespace IXTALOR.Droid.Services
         {
             _activity.RunOnUiThread(() =>
             {
-                AndHUD.Shared.Show(_activity, $"Loading data...", -1, MaskType.Black);
+                AndHUD.Shared.Show(_activity, "Loading data...", -1, MaskType.Black);
             });
 
             // update content
@@ -142,13 +142,13 @@ namespace IXTALOR.Droid.Services
                 // download update file and unzip
                 var fileData = res.Content;
                 string unzipPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.GetFileNameWithoutExtension(updateStatus.UpdateFileName));
-                using Stream vZipMemoryStream = new MemoryStream(fileData);//this byte is the downloaded file.
-                using ZipArchive vZipArchive = new ZipArchive(vZipMemoryStream);
-                vZipArchive.ExtractToDirectory(unzipPath, true);
+                using Stream zipStream = new MemoryStream(fileData);//this byte is the downloaded file.
+                using ZipArchive zipArchive = new ZipArchive(zipStream);
+                zipArchive.ExtractToDirectory(unzipPath, true);
 
                 _activity.RunOnUiThread(() =>
                 {
-                    AndHUD.Shared.Show(_activity, $"Saving app data...", -1, MaskType.Black);
+                    AndHUD.Shared.Show(_activity, "Saving app data...", -1, MaskType.Black);
                 });
 
                 // load JSON file
@@ -164,7 +164,7 @@ namespace IXTALOR.Droid.Services
 
             _activity.RunOnUiThread(() =>
             {
-                AndroidHUD.AndHUD.Shared.Dismiss();
+                AndHUD.Shared.Dismiss();
             });
         }
 
